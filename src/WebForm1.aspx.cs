@@ -33,7 +33,7 @@ namespace fotogor
 				// The index in the link is the file's position in the list, and WebForm2 rebuilds
 				// the same list from the same folder and filter to look it up, so both pages must
 				// keep "big" and "*.gif".
-				toplam = toplam + "<a href='WebForm2.aspx?index="+i+"'><img src='"+dosyax+"'";
+				toplam = toplam + "<a href='WebForm2.aspx?index="+i+"'><img src='"+gelenDosya+"/"+System.IO.Path.GetFileName(dosyax)+"'";
 							
 				toplam=toplam+" alt='" + System.IO.Path.GetFileName(dosyax) + "' width='"+resimEn+"' height='"+resimBoy+"' border='0'></a>";
 				toplam = toplam +"&nbsp;&nbsp";

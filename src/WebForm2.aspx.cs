@@ -33,7 +33,7 @@ namespace fotogor
 			// picture.
 			index=Convert.ToInt32(Request.QueryString["index"]);
 			Ary =WebForm1.FDosyaAraSingle(Server.MapPath(pdosyaAdi), pTip, Ary);
-			imgFoto.ImageUrl=Ary[index].ToString(); 
+			imgFoto.ImageUrl=pdosyaAdi+"/"+System.IO.Path.GetFileName(Ary[index].ToString()); 
 		}
 		private void btnileri_Click(object sender, System.EventArgs e)
 		{
