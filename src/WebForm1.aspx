@@ -1,6 +1,6 @@
 <%@ Page language="c#" Codebehind="WebForm1.aspx.cs" AutoEventWireup="false" Inherits="fotogor.WebForm1" %>
 <html>
-	<head><title>WebForm1</title></head>
+	<head><meta http-equiv="Content-Type" content="text/html; charset=utf-8"><title>WebForm1</title></head>
 	<body>
 	</body>
 </html>

@@ -1,6 +1,6 @@
 <%@ Page language="c#" Codebehind="WebForm2.aspx.cs" AutoEventWireup="false" Inherits="fotogor.WebForm2" %>
 <html>
-	<head><title>WebForm2</title></head>
+	<head><meta http-equiv="Content-Type" content="text/html; charset=utf-8"><title>WebForm2</title></head>
 	<body>
 		<form id="Form1" method="post" runat="server">
 			<asp:Image id="imgFoto" runat="server"></asp:Image><br>

@@ -41,7 +41,7 @@ check "next on the last" "$(tail -1 <<< "$last") $(grep -c 'value="Son" id="btni
 
 check "previous" "$(press 1 btnGeri Geri | tail -1)" "302 $site/WebForm2.aspx?index=0"
 first=$(press 0 btnGeri Geri)
-check "previous on the first" "$(tail -1 <<< "$first") $(grep -c 'value="İlk" id="btnGeri"' <<< "$first")" "200  1"
+check "previous on the first" "$(tail -1 <<< "$first") $(grep -c 'value="İlk" id="btnGeri"' <<< "$first") $(grep -c 'charset=utf-8' <<< "$first")" "200  1 1"
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
