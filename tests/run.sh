@@ -14,7 +14,7 @@ check() { if [ "$2" = "$3" ]; then pass=$((pass + 1)); else fail=$((fail + 1)); 
 gif() { curl -s -o /dev/null -w '%{http_code} %{content_type}' "$site/$1"; }
 field() { sed -n "s/.*id=\"$1\" value=\"\([^\"]*\)\".*/\1/p" <<< "$2"; }
 foto() { sed -n 's/.*id="imgFoto" src="\([^"]*\)".*/\1/p' <<< "$1"; }
-# press INDEX BUTTON: posts the viewer's form back as that button; prints the status, the redirect and the page
+# press INDEX NAME VALUE: posts picture INDEX's form back as the button NAME reading VALUE; prints the status, the redirect and the page
 press() {
 	local page; page=$(curl -s "$site/WebForm2.aspx?index=$1")
 	curl -s -w '%{http_code} %{redirect_url}\n' "$site/WebForm2.aspx?index=$1" --data-urlencode "__VIEWSTATE=$(field __VIEWSTATE "$page")" \
@@ -32,7 +32,6 @@ for s in "${srcs[@]}"; do check "thumbnail $s" "$(gif "$s")" "200 image/gif"; do
 for ((i = 0; i < n; i++)); do
 	check "viewer $i" "$(foto "$(curl -s "$site/WebForm2.aspx?index=$i")")" "${srcs[i]}"
 done
-check "viewer picture" "$(gif "$(foto "$(curl -s "$site/WebForm2.aspx?index=1")")")" "200 image/gif"
 check "viewer without index" "$(foto "$(curl -s $site/WebForm2.aspx)")" "${srcs[0]}"
 
 check "next" "$(press 0 btnileri İleri | tail -1)" "302 $site/WebForm2.aspx?index=1"
